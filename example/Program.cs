@@ -27,7 +27,7 @@ button.BuyClick(false);
 shop.BuyHelmet(0);
 button.BuyClick(false);
 shop.BuyShield(1);
-button.BuyClick(false);
+button.UpgradeClick();
 shop.BuyCatapult(0);
 button.BuyClick(true);
 PrintShop();

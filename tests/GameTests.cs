@@ -83,8 +83,9 @@ public class GameTests
             button.OnClick();
             button.BuyClick(true);
             button.BuyClick(false);
+            button.UpgradeClick();
         });
-        Assert.Equal("Sound: button\nSound: button\nSound: purchase\n", output);
+        Assert.Equal("Sound: button\nSound: button\nSound: purchase\nSound: purchase\n", output);
     }
 
     [Fact]

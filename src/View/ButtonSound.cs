@@ -27,7 +27,7 @@ namespace View
 
         public void UpgradeClick()
         {
-
+            SoundMgr.instance.PurchaseSound();
         }
     }
 }
