@@ -47,8 +47,7 @@ namespace Logic
                 }
                 else
                 {
-                    int thisInt = PlayerPrefs.GetInt(helmetSaveString + i.ToString());
-                    helmetsBuyState[i] = thisInt;
+                    helmetsBuyState[i] = PlayerPrefs.GetInt(helmetSaveString + i.ToString());
                 }
             }
         }
@@ -74,8 +73,7 @@ namespace Logic
                 }
                 else
                 {
-                    int thisInt = PlayerPrefs.GetInt(shieldSaveString + i.ToString());
-                    shieldBuyState[i] = thisInt;
+                    shieldBuyState[i] = PlayerPrefs.GetInt(shieldSaveString + i.ToString());
                 }
             }
         }
@@ -126,8 +124,7 @@ namespace Logic
                 }
                 else
                 {
-                    int thisInt = PlayerPrefs.GetInt(catapultSaveString + i.ToString());
-                    catapultBuyState[i] = thisInt;
+                    catapultBuyState[i] = PlayerPrefs.GetInt(catapultSaveString + i.ToString());
                 }
             }
         }
