@@ -6,12 +6,6 @@ using UnityEngine.UI;
 public class SELNONO_GoogleAchievement : MonoBehaviour {
     public static SELNONO_GoogleAchievement Instance;
 
-    private static System.Action<bool> firstAchievementCallback;
-    private static System.Action<bool> secondAchievementCallback;
-
-    public SELNONO_GoogleAchievement()
-    {}
-
     void Awake()
     {
         // First instance persists across scenes; later duplicates destroy their own GameObject.
